@@ -634,7 +634,7 @@ namespace Mirilix.Tab
 				textBoxWidth.Enabled = false;
 				textBoxHeight.Enabled = false;
 			} else {
-				if(comboBoxPageSetup.SelectedIndex > 0)
+				if(comboBoxPaperSize.SelectedIndex > 0)
 				{
 					radioButtonPortrait.Enabled = true;
 					radioButtonLandscape.Enabled = true;
