@@ -292,11 +292,13 @@ namespace Mirilix.Tab
 			// 
 			resources.ApplyResources(this.textBoxHeight, "textBoxHeight");
 			this.textBoxHeight.Name = "textBoxHeight";
+			this.textBoxHeight.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FormatChanged);
 			// 
 			// textBoxWidth
 			// 
 			resources.ApplyResources(this.textBoxWidth, "textBoxWidth");
 			this.textBoxWidth.Name = "textBoxWidth";
+			this.textBoxWidth.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FormatChanged);
 			// 
 			// radioButtonLandscape
 			// 
