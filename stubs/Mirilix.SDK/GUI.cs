@@ -72,6 +72,7 @@ namespace Mirilix.SDK.GUI
 				}
 			} else {
 				oBox.Value = oValue();
+				// Setting an unchanged value leaves a blanked box blank, so the text is written too.
 				oBox.Text = oBox.Value.ToString("F" + oBox.DecimalPlaces);
 			}
 		}
