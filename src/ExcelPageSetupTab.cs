@@ -251,12 +251,13 @@ namespace Mirilix.Tab
 		{
 			try
 			{
-				// Errors while loading the list are swallowed, which leaves the combo with
+				// Errors while loading the list are logged, which leaves the combo with
 				// whatever items it had.
 				LoadPageSetups(comboBoxPageSetup, buttonManage);
 			}
-			catch (Exception)
+			catch (Exception exc)
 			{
+				PushbuttonPub.log.Err("Tab.ExcelPageSetupTab.HandleLoadPageSetups()", null, exc);
 			}
 		}
 
