@@ -75,7 +75,7 @@ namespace Mirilix.Tab
 			this.checkBoxGridlines = new System.Windows.Forms.CheckBox();
 			this.groupBoxMiscSettings = new System.Windows.Forms.GroupBox();
 			this.buttonManage = new System.Windows.Forms.Button();
-			this.buttonSave = new System.Windows.Forms.Button();
+			this.buttonSaveGlobal = new System.Windows.Forms.Button();
 			this.groupBoxPaperMargins.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownHeader)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownRight)).BeginInit();
@@ -461,17 +461,17 @@ namespace Mirilix.Tab
 			this.buttonManage.Name = "buttonManage";
 			this.buttonManage.Click += new System.EventHandler(this.HandleManageSettings);
 			// 
-			// buttonSave
+			// buttonSaveGlobal
 			// 
-			resources.ApplyResources(this.buttonSave, "buttonSaveGlobal");
-			this.buttonSave.Name = "buttonSaveGlobal";
-			this.buttonSave.UseVisualStyleBackColor = true;
-			this.buttonSave.Click += new System.EventHandler(this.OnSaveGlobalClick);
+			resources.ApplyResources(this.buttonSaveGlobal, "buttonSaveGlobal");
+			this.buttonSaveGlobal.Name = "buttonSaveGlobal";
+			this.buttonSaveGlobal.UseVisualStyleBackColor = true;
+			this.buttonSaveGlobal.Click += new System.EventHandler(this.OnSaveGlobalClick);
 			// 
 			// ExcelPageSetupTab
 			// 
 			resources.ApplyResources(this, "$this");
-			this.Controls.Add(this.buttonSave);
+			this.Controls.Add(this.buttonSaveGlobal);
 			this.Controls.Add(this.buttonManage);
 			this.Controls.Add(this.groupBoxMiscSettings);
 			this.Controls.Add(this.groupBoxPrintWorksheet);

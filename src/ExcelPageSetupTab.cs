@@ -171,7 +171,7 @@ namespace Mirilix.Tab
 		private TextBox textBoxHeight;
 		private Button buttonManage;
 		private bool m_bInUpdate;
-		private Button buttonSave;
+		private Button buttonSaveGlobal;
 
 		#endregion
       
@@ -579,7 +579,7 @@ namespace Mirilix.Tab
 
 			    // Saving a global setup is offered only for entries from index 2 on, which are the
 			    // named page setups.
-			    buttonSave.Enabled = (comboBoxPageSetup.SelectedIndex >= 2);
+			    buttonSaveGlobal.Enabled = (comboBoxPageSetup.SelectedIndex >= 2);
             } catch (Exception exc) {
                 PushbuttonPub.log.Err(null, null, exc);
             } finally {
@@ -614,7 +614,7 @@ namespace Mirilix.Tab
                 control.Enabled = bControlsEnabled;
             }
             comboBoxPageSetup.Enabled = true;
-			buttonSave.Enabled = GlobalIsWritable;
+			buttonSaveGlobal.Enabled = GlobalIsWritable;
 
 			// The misc group caption changes only when the controls are editable.
 			if (bControlsEnabled) {
