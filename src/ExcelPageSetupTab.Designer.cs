@@ -315,7 +315,7 @@ namespace Mirilix.Tab
 			this.comboBoxPaperSize.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			resources.ApplyResources(this.comboBoxPaperSize, "comboBoxPaperSize");
 			this.comboBoxPaperSize.Name = "comboBoxPaperSize";
-			this.comboBoxPaperSize.SelectedIndexChanged += new System.EventHandler(this.HandleScaleOptionsChanged);
+			this.comboBoxPaperSize.SelectedIndexChanged += new System.EventHandler(this.HandlePaperSizeSelectionChanged);
 			// 
 			// groupBoxWorkseetScale
 			// 

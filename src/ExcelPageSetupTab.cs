@@ -341,7 +341,7 @@ namespace Mirilix.Tab
             HandlePageSetupSelection(comboBoxPageSetup, () => { HandleSettings(); });
 		}
 
-		private void HandleScaleOptionsChanged(object sender, EventArgs e)
+		private void HandlePaperSizeSelectionChanged(object sender, EventArgs e)
 		{
 			HandlePaperSizeOptionsChanged();
 		}
