@@ -206,7 +206,7 @@ namespace Mirilix.Tab
             
 			HandleLoadPageSetups();
 
-			if (PageSetup.IsNeutral("UsePageSetup")) {
+			if (PageSetup.IsNeutral(USE_PAGE_SETUP)) {
 				this.comboBoxPageSetup.SelectedIndex = -1;
 			} else {
 				// 0 is No Scaling, 1 is Printable Area and 2 is a named page setup looked up by
