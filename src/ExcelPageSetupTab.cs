@@ -681,7 +681,7 @@ namespace Mirilix.Tab
 			int iSelectedIndex = comboBoxPageSetup.SelectedIndex;
 			// No Scaling
 			int iPaperOrientation;
-			Media oSizeUnitObj;
+			Media oMedia;
 			double dMediaWidth;
 			double dMediaHeight;
 			int iPaperType;
@@ -796,17 +796,17 @@ namespace Mirilix.Tab
 				case 0:
 					break;
 				case 1:
-					oSizeUnitObj = ((Media)comboBoxPaperSize.SelectedItem);
-					dMediaWidth = ((Media)comboBoxPaperSize.SelectedItem).Width;
-					if(((Media)comboBoxPaperSize.SelectedItem).Units == MediaUnits.Metric) {
+					oMedia = (Media)comboBoxPaperSize.SelectedItem;
+					dMediaWidth = oMedia.Width;
+					if(oMedia.Units == MediaUnits.Metric) {
 						dMediaWidth = dMediaWidth * 0.0393701;
 					}
-					dMediaHeight = ((Media)comboBoxPaperSize.SelectedItem).Height;
-					if(((Media)comboBoxPaperSize.SelectedItem).Units == MediaUnits.Metric) 
+					dMediaHeight = oMedia.Height;
+					if(oMedia.Units == MediaUnits.Metric) 
 					{
 						dMediaHeight = dMediaHeight * 0.0393701;
 					}
-					PageSetup.Set(MEDIA_NAME, oSizeUnitObj.MediaName);
+					PageSetup.Set(MEDIA_NAME, oMedia.MediaName);
 					// The size is stored in points, so a width of 8.5 in is saved as 612.
 					PageSetup.Set(PAPER_HEIGHT, dMediaHeight*72);
 					PageSetup.Set(PAPER_WIDTH, dMediaWidth*72);
